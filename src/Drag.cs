@@ -440,10 +440,7 @@ if (Application.loadedLevel == 6) {
 						}
 				}
 				if (Application.loadedLevel == 3) {
-						// The names tested here ("doorGlass", "backScreen") are not the names
-						// handled on press ("sidePart", "seat"), so these branches only act for
-						// objects that carry those names.
-						if (transform.name == "doorGlass") {
+						if (transform.name == "sidePart") {
 				
 								iTween.Resume (gameObject);
 								GameObject.Find ("hand2").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
@@ -451,7 +448,7 @@ if (Application.loadedLevel == 6) {
 						}
 				}
 		if (Application.loadedLevel == 3) {
-			if(transform.name=="backScreen"){
+			if(transform.name=="seat"){
 				
 				iTween.Resume(gameObject);
 				GameObject.Find("hand2").GetComponent<tk2dSprite>().color=new Color (1f,1f,1f,1f);
