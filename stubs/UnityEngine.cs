@@ -96,8 +96,7 @@ namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public override string name { get => gameObject.name; set => gameObject.name = value; }
-		public T GetComponent<T> () where T : Component => gameObject.GetComponent<T>();
+		public override string name => gameObject.name;
 	}
 
 	/// <summary>
