@@ -8,14 +8,10 @@ public class tk2dSprite : MonoBehaviour {
 	/// The sprite names of its collection, as the scene gives them; an id is an index here.
 	/// </summary>
 	public string[] collection = { };
-	public int spriteId;
 
 	public int GetSpriteIdByName (string name) => System.Array.IndexOf(collection, name);
 
-	public void SetSprite (int id) {
-		spriteId = id;
-		Host.Print("sprite " + name + " " + collection[id]);
-	}
+	public void SetSprite (int id) { Host.Print("sprite " + name + " " + collection[id]); }
 }
 
 /// <summary>
