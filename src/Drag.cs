@@ -85,7 +85,8 @@ public class Drag : MonoBehaviour
 				GameObject.Find("hand7").GetComponent<tk2dSprite>().color=new Color (1f,1f,1f,1f);
 			}
 			// Tyres only stop pulsing and reset scale; they have no matching hand hint to show.
-			if(transform.name=="tyre1" || transform.name=="tyre2" || transform.name=="tyre3"|| transform.name=="tyre4" || transform.name=="tyre5" ){
+			if(transform.name=="tyre1_1" || transform.name=="tyre2_1" || transform.name=="tyre3_1"|| transform.name=="tyre4_1" || transform.name=="tyre5_1"
+				|| transform.name=="tyre1_2" || transform.name=="tyre2_2" || transform.name=="tyre3_2"|| transform.name=="tyre4_2" || transform.name=="tyre5_2" ){
 				
 				iTween.Pause(gameObject);
 				gameObject.transform.localScale=new Vector2(1f,1f);

@@ -74,8 +74,8 @@ public class Paint : MonoBehaviour {
 		
 		GameObject.Find("hand1").GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
 		GameObject.Find("hand2").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
-		// AddComponent runs on every pick, so picking again later stacks another Drag1 and
-		// ScaleBtnEffect on the pipe; the car*Action methods destroy only one Drag1.
+		// AddComponent runs on every pick; the car*Action methods destroy the Drag1 and option
+		// destroys the ScaleBtnEffect before the palette opens again.
 		GameObject.Find("pipe").AddComponent<Drag1>();
 		GameObject.Find("pipe").AddComponent<ScaleBtnEffect>();
 	}
@@ -310,6 +310,7 @@ public class Paint : MonoBehaviour {
 		Invoke("option",2.5f);
 	}
 	void option(){
+		Destroy(GameObject.Find("pipe").GetComponent<ScaleBtnEffect>());
 		hand1_indication();
 		// nextButton is scaled up to 1,1 and its collider widened here; until then it presumably
 		// cannot be pressed, so the player cannot skip ahead before painting.

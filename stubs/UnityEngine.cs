@@ -52,9 +52,11 @@ namespace UnityEngine {
 		public virtual string name { get; set; }
 
 		/// <summary>
-		/// Takes effect at the end of the frame; from now on the object gets no more messages.
+		/// Takes effect at the end of the frame; from now on the object gets no more messages. Null
+		/// is ignored.
 		/// </summary>
 		public static void Destroy (Object obj) {
+			if (obj == null) return;
 			obj.destroyed = true;
 			if (obj is GameObject go) go.components.ForEach(c => c.destroyed = true);
 			Host.doomed.Add(obj);
