@@ -182,8 +182,8 @@ public class Paint : MonoBehaviour {
 
 	
 	/// <summary>
-	/// Public so it can be called from outside this class. Each true flag starts its spray and
-	/// sound and schedules the repaint 4 seconds later; Invoke calls by name, so renaming a
+	/// Called when the pipe is pressed (Drag1) or dragged (Drag). Each true flag starts its spray
+	/// and sound and schedules the repaint 4 seconds later; Invoke calls by name, so renaming a
 	/// car*Action method silently breaks it.
 	/// </summary>
 	public void pipeAction(){
@@ -312,8 +312,8 @@ public class Paint : MonoBehaviour {
 	void option(){
 		Destroy(GameObject.Find("pipe").GetComponent<ScaleBtnEffect>());
 		hand1_indication();
-		// nextButton is scaled up to 1,1 and its collider widened here; until then it presumably
-		// cannot be pressed, so the player cannot skip ahead before painting.
+		// nextButton is scaled up to 1,1 and its collider widened here; until then it cannot be
+		// pressed, so the player cannot skip ahead before painting.
 		iTween.ScaleTo(GameObject.Find("nextButton"), iTween.Hash("x",1f,"y",1f,"easetype",iTween.EaseType.easeOutBounce));
 		GameObject.Find("nextButton").GetComponent<BoxCollider>().size = new Vector2(1,1);
 		

@@ -41,8 +41,8 @@ public class Scene_03 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Public so it can be called from outside this class when a drag finishes; it snaps the cover
-	/// to its fitted local position in 0.1 s.
+	/// Called by Drag once the cover is dragged over its place; it snaps the cover to its fitted
+	/// local position in 0.1 s.
 	/// </summary>
 	public void frontScreenAction () {
 		GameObject.Find("hand1").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
@@ -268,8 +268,8 @@ public class Scene_03 : MonoBehaviour {
 
 	public void bonutAction () {
 		
-		// Hides the generator and battery sprites (alpha 0), presumably because the closed bonnet
-		// covers them.
+		// Hides the generator and battery sprites (alpha 0), because the closed bonnet covers
+		// them.
 		GameObject.Find("generator").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 		GameObject.Find("battery").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 		GameObject.Find("hand6").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
